@@ -37,7 +37,7 @@ namespace sWebServicesDLL.Tests
         }
 
         [Fact]
-        public void AuthenticateShowsTheFaultAndReturnsZeroWhenTheServiceRefuses()
+        public void AuthenticateShowsAMessageBoxAndReturnsZeroWhenTheServiceRefuses()
         {
             // The message box is modal: a timer on this thread closes it.
             int boxes = 0;

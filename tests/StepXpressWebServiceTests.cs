@@ -74,6 +74,7 @@ namespace sWebServicesDLL.Tests
             Assert.Contains("MCDID=" + Mcdid, log);
             Assert.Contains("AID=" + Aid, log);
             Assert.Contains("Code Size=4096", log);
+            File.Create(Path.ChangeExtension(path, ".zip")).Close(); // the ZIP is closed again
         }
 
         [Fact]
@@ -91,6 +92,7 @@ namespace sWebServicesDLL.Tests
             string adr = File.ReadAllText(path);
             Assert.Contains("MCDID=" + Mcdid, adr);
             Assert.Contains("aid=" + Aid, adr);
+            File.Create(Path.ChangeExtension(path, ".zip")).Close(); // the ZIP is closed again
         }
     }
 }

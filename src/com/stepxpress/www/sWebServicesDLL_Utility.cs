@@ -1069,10 +1069,12 @@ namespace sWebServicesDLL
                         byte[] buffer = new byte[4096];
                         ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zipStream, fsOut, buffer);
                         fsOut.Close();
+                        zipStream.Close();
                         result = outPath;
                         break;
                     }
                 }
+                zf.Close();
             }
             catch (Exception ex)
             {
@@ -1136,10 +1138,12 @@ namespace sWebServicesDLL
                         byte[] buffer = new byte[4096];
                         ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zipStream, fsOut, buffer);
                         fsOut.Close();
+                        zipStream.Close();
                         result = outPath;
                         break;
                     }
                 }
+                zf.Close();
             }
             catch (Exception ex)
             {

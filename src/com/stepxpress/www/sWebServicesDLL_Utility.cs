@@ -1038,16 +1038,16 @@ namespace sWebServicesDLL
                 sw.WriteLine("Batch completed");
 
                 // Get the result for the batch
-                sWebServicesDLL.com.stepxpress.www.FinishedResponse finRespone =
+                sWebServicesDLL.com.stepxpress.www.FinishedResponse finResponse =
                     service.GetBatchResult(batchResponse, sessionToken);
                 sw.WriteLine("Got response");
-                sw.WriteLine(finRespone.fileName);
+                sw.WriteLine(finResponse.fileName);
 
                 // Save the ZIP file to C:\\temp
-                string zipPath = ResolveTempPath(finRespone.fileName);
+                string zipPath = ResolveTempPath(finResponse.fileName);
                 System.IO.FileStream fs2;
                 fs2 = System.IO.File.Create(zipPath);
-                fs2.Write(finRespone.file,0,finRespone.file.Length);
+                fs2.Write(finResponse.file,0,finResponse.file.Length);
                 fs2.Flush();
                 fs2.Close();
 
@@ -1111,14 +1111,14 @@ namespace sWebServicesDLL
                 while (batchStatus.IsBatchComplete == false);
 
                 // Get the result for the batch
-                sWebServicesDLL.com.stepxpress.www.FinishedResponse finRespone =
+                sWebServicesDLL.com.stepxpress.www.FinishedResponse finResponse =
                     service.GetBatchResult(batchResponse, sessionToken);
 
                 // Save the ZIP file to C:\\temp
-                string zipPath = ResolveTempPath(finRespone.fileName);
+                string zipPath = ResolveTempPath(finResponse.fileName);
                 System.IO.FileStream fs2;
                 fs2 = System.IO.File.Create(zipPath);
-                fs2.Write(finRespone.file,0,finRespone.file.Length);
+                fs2.Write(finResponse.file,0,finResponse.file.Length);
                 fs2.Flush();
                 fs2.Close();
 
